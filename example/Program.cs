@@ -60,7 +60,7 @@ class NoteStore : ICreateRepository<Note>, ICreateRangeRepository<Note>, IUpdate
     public void RemoveRange(List<Note> entities) => entities.ForEach(Remove);
     public void Delete(Note entity) => Remove(entity);
     public Task<Note> GetByIdAsync(Guid id, CancellationToken cancellationToken) =>
-        Task.FromResult(Stored.FirstOrDefault(n => n.Id == id));
+        Task.FromResult(stored.TryGetValue(id, out var text) ? new Note { Id = id, Text = text } : null);
     public Task SaveChangesAsync(CancellationToken cancellationToken = default)
     {
         foreach (var (id, text, remove) in staged)
